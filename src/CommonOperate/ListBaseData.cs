@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Text;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Configuration;
+
+namespace FileRenameAssistant.CommonOperate
+{
+    /// <summary>
+    /// 用于存储基本固定参数
+    /// </summary>
+    internal class ListBaseData
+    {
+        //获取配置文件中语言包资源
+        private static ResourceManager reasource = new ResourceManager("FileRenameAssistant.Lang." + ConfigurationManager.AppSettings.Get("LangCode"), System.Reflection.Assembly.GetExecutingAssembly());
+
+        /// <summary>
+        /// These tables are filled once by InitData; a second call throws ArgumentException on the
+        /// duplicate keys.
+        /// </summary>
+        public static Dictionary<string, string> DictRenamePart = new Dictionary<string, string>();
+        public static Dictionary<string, string> DictRenameMethod = new Dictionary<string, string>();
+        public static Dictionary<string, string> DictRenameType = new Dictionary<string, string>();
+        public static Dictionary<string, string> DictRenameOptionDigit = new Dictionary<string, string>();
+        /// <summary>
+        /// Holds one entry with an empty key and value, for option lists that have nothing to
+        /// choose.
+        /// </summary>
+        public static Dictionary<string, string> DictEmptyOption = new Dictionary<string, string>();
+        public static Dictionary<string, string> DictMP3 = new Dictionary<string, string>();
+
+        /// <summary>
+        /// 重命名规则变量初使化
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void InitData()
+        {
+            //重命名对象
+            DictRenamePart.Add("RenamePartFileName", reasource.GetString("RenamePartFileName"));
+            // The key strings are also resource names and the values stored in rules and template
+            // files, so renaming a key breaks saved templates and translations.
+            DictRenamePart.Add("RenamePartExtName", reasource.GetString("RenamePartExtName"));
+
+            //重命名方式
+            DictRenameMethod.Add("RenameMethodAdd", reasource.GetString("RenameMethodAdd"));
+            DictRenameMethod.Add("RenameMethodReplace", reasource.GetString("RenameMethodReplace"));
+            DictRenameMethod.Add("RenameMethodCharType", reasource.GetString("RenameMethodCharType"));
+            DictRenameMethod.Add("RenameMethodCutOff", reasource.GetString("RenameMethodCutOff"));
+            DictRenameMethod.Add("RenameMethodInsert", reasource.GetString("RenameMethodInsert"));
+            DictRenameMethod.Add("RenameMethodDelete", reasource.GetString("RenameMethodDelete"));
+
+            //重命名类型
+            DictRenameType.Add("RenameTypeIndex", reasource.GetString("RenameTypeIndex"));
+            DictRenameType.Add("RenameTypeFixedText", reasource.GetString("RenameTypeFixedText"));
+            DictRenameType.Add("RenameTypeMP3", reasource.GetString("RenameTypeMP3"));
+
+            //重命名空白子项
+            DictEmptyOption.Add("", ""); ;
+
+            //MP3电台规则
+            DictMP3.Add("[chapter]", reasource.GetString("MP3ChanpeterTitle"));
+            DictMP3.Add("[author]", reasource.GetString("MP3AuthorTitle"));
+            DictMP3.Add("[album]", reasource.GetString("MP3AlbumTitle"));
+            DictMP3.Add("[year]", reasource.GetString("MP3YearTitle"));
+            DictMP3.Add("[comments]", reasource.GetString("MP3CommentsTitle"));
+        }
+    }
+}
