@@ -707,7 +707,7 @@ namespace FileRenameAssistant
                         }
                     }
                 }
-                else if ("ReplaceFile" == myRule.RenameMethod || "LowerCase" == myRule.RenameMethod || "UpperCase" == myRule.RenameMethod)
+                else if ("ReplaceFile" == myRule.RenameMethod || "LowerCase" == myRule.RenameMethod || "UpperCase" == myRule.RenameMethod || "RenameString" == myRule.RenameMethod)
                 {
                     for (int i = 0; i < this.dvFileList.Count; i++)
                     {
@@ -725,7 +725,7 @@ namespace FileRenameAssistant
                         }
                         string fileNameOnly = Common.GetFileNameOnly(fileName);
                         string fileExtendOnly = Common.GetFileExtendOnly(fileName);
-                        if (myRule.RenameMethod == "RenameFile")
+                        if (myRule.RenameMethod == "RenameString")
                         {
                             if (myRule.RenamePart == "filePart")//only file part
                             {
@@ -1287,13 +1287,19 @@ namespace FileRenameAssistant
         private void toolStripButtonFileRemoveSelect_Click(object sender, System.EventArgs e)
         {
             int selectCount = this.dataGridViewFileList.SelectedRows.Count;
+            DataRow[] selectedRows = new DataRow[selectCount];
             for (int i = selectCount - 1; i >= 0; i--)
             {
-                //remove selected row
-                this.dataGridViewFileList.Rows.RemoveAt(this.dataGridViewFileList.SelectedRows[i].Index);
+                selectedRows[i] = ((DataRowView)this.dataGridViewFileList.SelectedRows[i].DataBoundItem).Row;
             }
-            //refresh data view
-            this.dataGridViewFileList.Update();
+            foreach (DataRow row in selectedRows)
+            {
+                //remove selected row
+                row.Delete();
+            }
+            //refresh data view: Mono's grid keeps the rows of deleted items until it is bound again
+            this.dataGridViewFileList.DataSource = null;
+            this.dataGridViewFileList.DataSource = this.dvFileList;
             this.GenerateCurrentFileInfo();
         }
 
@@ -1382,7 +1388,7 @@ namespace FileRenameAssistant
                 int index = this.dataGridViewRuleList.SelectedRows[0].Index;
                 if (index != -1)
                 {
-                    this.dataGridViewRuleList.Rows.RemoveAt(index);
+                    this.myRuleBindingSource.RemoveAt(index);
                 }
             }
         }
@@ -1480,12 +1486,20 @@ namespace FileRenameAssistant
                         {
                             this.radioButtonAdd.Checked = true;
                         }
+                        else
+                        {
+                            this.radioButtonSubtration.Checked = true;
+                        }
                         this.textBoxValueExtent.Text = arr[2];
                         if (arr[3] == "pad")
                         {
                             this.radioButtonPad.Checked = true;
                             this.textBoxPadLength.Text = arr[4];
                             this.textBoxPadChar.Text = arr[5];
+                        }
+                        else
+                        {
+                            this.radioButtonNoPad.Checked = true;
                         }
                     }
                     else if (myRule.RenameType == "RenameString")
@@ -2924,27 +2938,27 @@ namespace FileRenameAssistant
             // 
             // renamePartDataGridViewTextBoxColumn
             // 
-            this.renamePartDataGridViewTextBoxColumn.DataPropertyName = "RenamePart";
+            this.renamePartDataGridViewTextBoxColumn.DataPropertyName = "RenamePartName";
             this.renamePartDataGridViewTextBoxColumn.Name = "renamePartDataGridViewTextBoxColumn";
             this.renamePartDataGridViewTextBoxColumn.ReadOnly = true;
             // 
             // renameMethodDataGridViewTextBoxColumn
             // 
-            this.renameMethodDataGridViewTextBoxColumn.DataPropertyName = "RenameMethod";
+            this.renameMethodDataGridViewTextBoxColumn.DataPropertyName = "RenameMethodName";
             this.renameMethodDataGridViewTextBoxColumn.Name = "renameMethodDataGridViewTextBoxColumn";
             this.renameMethodDataGridViewTextBoxColumn.ReadOnly = true;
             this.renameMethodDataGridViewTextBoxColumn.Width = 120;
             // 
             // renameTypeDataGridViewTextBoxColumn
             // 
-            this.renameTypeDataGridViewTextBoxColumn.DataPropertyName = "RenameType";
+            this.renameTypeDataGridViewTextBoxColumn.DataPropertyName = "RenameTypeName";
             this.renameTypeDataGridViewTextBoxColumn.Name = "renameTypeDataGridViewTextBoxColumn";
             this.renameTypeDataGridViewTextBoxColumn.ReadOnly = true;
             // 
             // renameOptionDataGridViewTextBoxColumn
             // 
             this.renameOptionDataGridViewTextBoxColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.renameOptionDataGridViewTextBoxColumn.DataPropertyName = "RenameOption";
+            this.renameOptionDataGridViewTextBoxColumn.DataPropertyName = "RenameOptionName";
             this.renameOptionDataGridViewTextBoxColumn.Name = "renameOptionDataGridViewTextBoxColumn";
             this.renameOptionDataGridViewTextBoxColumn.ReadOnly = true;
             // 

@@ -30,7 +30,7 @@ namespace FileRenameAssistant.BaseData
         #region 私有成员变量
         /// <summary>
         /// The four raw fields hold dictionary keys or a raw option string; ToString joins them
-        /// with SPLIT_PART_CHAR, e.g. "RenamePartFileName#RenameMethodReplace##a|b".
+        /// with SPLIT_PART_CHAR, e.g. "filePart#ReplaceFile##a|b".
         /// </summary>
         private string renamePart;
         private string renameMethod;
@@ -76,8 +76,8 @@ namespace FileRenameAssistant.BaseData
             switch (renameMethod)
             {
                 //添加
-                case "RenameMethodAdd":
-                case "RenameMethodInsert":
+                case "RenameNumber":
+                case "RenameFile":
                     typeName = Common.GetListDataValueByKey(ListBaseData.DictRenameType, renameType);
                     break;
             }
@@ -98,26 +98,26 @@ namespace FileRenameAssistant.BaseData
             switch (renameMethod)
             {
                 //添加
-                case "RenameMethodAdd":
-                case "RenameMethodInsert":
+                case "RenameNumber":
+                case "RenameFile":
                     {
                         // A serial-number option needs at least four parts, and six when part 3 is
-                        // "1", e.g. "1|1|3|1|x|y"; fewer parts throw IndexOutOfRangeException.
-                        if (renameType == "RenameTypeIndex")
+                        // "pad", e.g. "1|+|1|pad|3|0"; fewer parts throw IndexOutOfRangeException.
+                        if (renameType == "RenameNumber")
                         {
                             strOptionName.Append(string.Format(reasource.GetString("GenerateRuleOptionAddSerialNumberRule"), retOptions[0], retOptions[1], retOptions[2]));
-                            // Only the exact text "1" switches on the repeat part of the
+                            // Only the exact text "pad" switches on the pad part of the
                             // description.
-                            if (retOptions[3] == "1")//重复包括列表文件
+                            if (retOptions[3] == "pad")//补位
                             {
                                 strOptionName.Append(string.Format(reasource.GetString("GenerateRuleRepeatSerialNumberRule"), retOptions[4], retOptions[5]));
                             }
                         }
-                        else if (renameType == "RenameTypeFixedText")
+                        else if (renameType == "RenameString")
                         {
                             strOptionName.Append(string.Format(reasource.GetString("GenerateRuleOptionAddFixedTextRule"), retOptions[0]));
                         }
-                        else if (renameType == "RenameTypeMP3")
+                        else if (renameType == "RenameMp3File")
                         {
                             // The option key must be one of the DictMP3 tag keys such as
                             // "[author]" for a display name to be found.
@@ -126,17 +126,17 @@ namespace FileRenameAssistant.BaseData
                     }
                     break;
                 //替换
-                case "RenameMethodReplace":
+                case "ReplaceFile":
                     {
                         // Replace rules need at least two option parts, the old and the new text.
                         strOptionName.Append(string.Format(reasource.GetString("GenerateRuleOptionReplaceRule"), retOptions[0], retOptions[1]));
                     }
                     break;
                 //删除
-                case "RenameMethodCharType":
+                case "UpperCase":
                 // These methods contribute no option text, so the display name stays empty.
-                case "RenameMethodCutOff":
-                case "RenameMethodDelete":
+                case "LowerCase":
+                case "RenameString":
                     {
                         strOptionName.Append("");
                     }

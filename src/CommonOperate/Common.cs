@@ -41,12 +41,13 @@ namespace FileRenameAssistant.CommonOperate
         }
 
         /// <summary>
-        /// 重命名记录, for undo.
+        /// 重命名记录, for undo: MainForm adds each row as (old name, new name), so the file's
+        /// current name lands in FullName and the name that undo gives back in NewFullName.
         /// </summary>
         public static void InitFileRenameRecordDataTable(DataTable dt)
         {
-            dt.Columns.Add("FullName");
             dt.Columns.Add("NewFullName");
+            dt.Columns.Add("FullName");
         }
 
         /// <summary>

@@ -36,23 +36,23 @@ namespace FileRenameAssistant.CommonOperate
         public static void InitData()
         {
             //重命名对象
-            DictRenamePart.Add("RenamePartFileName", reasource.GetString("RenamePartFileName"));
-            // The key strings are also resource names and the values stored in rules and template
-            // files, so renaming a key breaks saved templates and translations.
+            DictRenamePart.Add("filePart", reasource.GetString("RenamePartFileName"));
+            // The key strings are what MainForm reads and the values stored in rules and template
+            // files, so renaming a key breaks saved templates.
             DictRenamePart.Add("RenamePartExtName", reasource.GetString("RenamePartExtName"));
 
             //重命名方式
-            DictRenameMethod.Add("RenameMethodAdd", reasource.GetString("RenameMethodAdd"));
-            DictRenameMethod.Add("RenameMethodReplace", reasource.GetString("RenameMethodReplace"));
-            DictRenameMethod.Add("RenameMethodCharType", reasource.GetString("RenameMethodCharType"));
-            DictRenameMethod.Add("RenameMethodCutOff", reasource.GetString("RenameMethodCutOff"));
-            DictRenameMethod.Add("RenameMethodInsert", reasource.GetString("RenameMethodInsert"));
-            DictRenameMethod.Add("RenameMethodDelete", reasource.GetString("RenameMethodDelete"));
+            DictRenameMethod.Add("RenameNumber", reasource.GetString("RenameMethodAdd"));
+            DictRenameMethod.Add("ReplaceFile", reasource.GetString("RenameMethodReplace"));
+            DictRenameMethod.Add("UpperCase", reasource.GetString("RenameMethodUpperCase"));
+            DictRenameMethod.Add("LowerCase", reasource.GetString("RenameMethodLowerCase"));
+            DictRenameMethod.Add("RenameFile", reasource.GetString("RenameMethodInsert"));
+            DictRenameMethod.Add("RenameString", reasource.GetString("RenameMethodDelete"));
 
             //重命名类型
-            DictRenameType.Add("RenameTypeIndex", reasource.GetString("RenameTypeIndex"));
-            DictRenameType.Add("RenameTypeFixedText", reasource.GetString("RenameTypeFixedText"));
-            DictRenameType.Add("RenameTypeMP3", reasource.GetString("RenameTypeMP3"));
+            DictRenameType.Add("RenameNumber", reasource.GetString("RenameTypeIndex"));
+            DictRenameType.Add("RenameString", reasource.GetString("RenameTypeFixedText"));
+            DictRenameType.Add("RenameMp3File", reasource.GetString("RenameTypeMP3"));
 
             //重命名空白子项
             DictEmptyOption.Add("", ""); ;
