@@ -692,7 +692,7 @@ namespace FileRenameAssistant
                             //mp3 type1 rule process
                             if (idv11X.HasTag)
                             {
-                                result = idv11X.GetType().GetMethod("get" + rType).Invoke(idv11X, null).ToString();
+                                result = idv11X.GetType().GetMethod("Get" + rType).Invoke(idv11X, null).ToString();
                             }
                             //mp3 type2 rule process
                             if (result == string.Empty)
@@ -700,7 +700,7 @@ namespace FileRenameAssistant
                                 ID3V2X idv22X = new ID3V2X(this.dvFileList[i]["FullName"].ToString());
                                 if (idv22X.HasTag)
                                 {
-                                    result = idv22X.GetType().GetMethod("get" + rType).Invoke(idv22X, null).ToString();
+                                    result = idv22X.GetType().GetMethod("Get" + rType).Invoke(idv22X, null).ToString();
                                 }
                             }
                             this.dvFileList[i].Row["FileRename"] = this.GenerateFileRename(myRule, i, f, result);
@@ -2004,7 +2004,8 @@ namespace FileRenameAssistant
                     this.dataGridViewFileList.ClearSelection();  
                     this.dataGridViewFileList.Rows[e.RowIndex].Selected = true; 
 		        }   
-                this.dataGridViewFileList.Rows[e.RowIndex].Cells[e.ColumnIndex].ContextMenuStrip = contextMenuStripMp3Edit;
+                //Mono shows the grid's own menu only, not a cell's
+                this.dataGridViewFileList.ContextMenuStrip = contextMenuStripMp3Edit;
             }
         }
  

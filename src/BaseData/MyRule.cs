@@ -120,7 +120,7 @@ namespace FileRenameAssistant.BaseData
                         else if (renameType == "RenameMp3File")
                         {
                             // The option key must be one of the DictMP3 tag keys such as
-                            // "[author]" for a display name to be found.
+                            // "Artist" for a display name to be found.
                             strOptionName.Append(Common.GetListDataValueByKey(ListBaseData.DictMP3, retOptions[0]));
                         }
                     }

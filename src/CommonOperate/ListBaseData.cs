@@ -58,11 +58,11 @@ namespace FileRenameAssistant.CommonOperate
             DictEmptyOption.Add("", ""); ;
 
             //MP3电台规则
-            DictMP3.Add("[chapter]", reasource.GetString("MP3ChanpeterTitle"));
-            DictMP3.Add("[author]", reasource.GetString("MP3AuthorTitle"));
-            DictMP3.Add("[album]", reasource.GetString("MP3AlbumTitle"));
-            DictMP3.Add("[year]", reasource.GetString("MP3YearTitle"));
-            DictMP3.Add("[comments]", reasource.GetString("MP3CommentsTitle"));
+            DictMP3.Add("Title", reasource.GetString("MP3ChanpeterTitle"));
+            DictMP3.Add("Artist", reasource.GetString("MP3AuthorTitle"));
+            DictMP3.Add("Album", reasource.GetString("MP3AlbumTitle"));
+            DictMP3.Add("Year", reasource.GetString("MP3YearTitle"));
+            DictMP3.Add("Comments", reasource.GetString("MP3CommentsTitle"));
         }
     }
 }

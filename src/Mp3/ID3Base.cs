@@ -69,6 +69,8 @@ namespace FileRenameAssistant.Mp3
 
         public abstract string GetOrder();
 
+        public abstract string GetComments();
+
 
         private bool hasTag;
         public bool HasTag

@@ -71,6 +71,15 @@ namespace FileRenameAssistant.Mp3
         }
 
         /// <summary>
+        /// Offset 97 in the table above is -31 from the end.
+        /// </summary>
+        public override string GetComments()
+        {
+            const int suggestLength = 28;
+            return GetFactContent(ReadText(-31, SeekOrigin.End, suggestLength, System.Text.Encoding.GetEncoding(this.Encode)));
+        }
+
+        /// <summary>
         /// Offset 126 is read as a track only when offset 125 is zero; otherwise an empty string is
         /// returned. Track 7 reads as "007". A read failure gives "0".
         /// </summary>

@@ -88,6 +88,26 @@ namespace FileRenameAssistant.Mp3
             return track == string.Empty ? track : track.PadLeft(3, '0');
         }
 
+        /// <summary>
+        /// The text of the first COMM frame: after the encoding byte come the language (3 bytes)
+        /// and a short description ended by a zero (two in UTF-16), then the comment.
+        /// </summary>
+        public override string GetComments()
+        {
+            byte[] body = ReadFrame("COMM");
+            if (body == null || body.Length < 4)
+            {
+                return string.Empty;
+            }
+            int width = body[0] == 1 || body[0] == 2 ? 2 : 1;
+            int position = 4;
+            while (position + width <= body.Length && !(body[position] == 0 && body[position + width - 1] == 0))
+            {
+                position += width;
+            }
+            return DecodeText(body[0], body, Math.Min(position + width, body.Length));
+        }
+
         private string GetFrameText(string frameId)
         {
             byte[] body = ReadFrame(frameId);

@@ -13,19 +13,20 @@ using Xunit;
 namespace FileRenameAssistant.Tests
 {
     /// <summary>
-    /// Opens MainForm as Program does and drives it: pumps its messages, answers each dialog that
-    /// a step shows (message boxes and the program's own dialogs) in turn, and keeps the texts of
-    /// the message boxes. A dialog with no answer queued is answered No.
+    /// Opens MainForm as Program does and drives it: pumps its messages, answers the dialogs that
+    /// a step shows (message boxes and the program's own dialogs) with the answers queued for
+    /// them, in turn, and keeps the texts of the message boxes. A dialog that comes while no
+    /// answer is queued is answered No.
     /// </summary>
     internal sealed class Ui : IDisposable
     {
-        private static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
-            .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+        private static readonly Type MessageBoxForm = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic);
+        private static readonly FieldInfo MessageText = MessageBoxForm.GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
         public readonly MainForm Form;
         public readonly List<string> Messages = new List<string>();
-        private readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
-        private readonly HashSet<Form> answered = new HashSet<Form>();
+        private readonly Queue<KeyValuePair<Type, Action<Form>>> answers = new Queue<KeyValuePair<Type, Action<Form>>>();
+        private readonly HashSet<Form> seen = new HashSet<Form>();
         private readonly Timer timer = new Timer();
 
         public Ui(params string[] args)
@@ -44,17 +45,18 @@ namespace FileRenameAssistant.Tests
             this.WaitIdle();
         }
 
-        /// <summary>The next dialog is answered by this action.</summary>
-        public Ui Then(Action<Form> answer)
+        /// <summary>The next dialog of this kind is answered by this action.</summary>
+        public Ui Then<T>(Action<T> answer) where T : Form
         {
-            this.answers.Enqueue(answer);
+            this.answers.Enqueue(new KeyValuePair<Type, Action<Form>>(typeof(T), f => answer((T)f)));
             return this;
         }
 
-        /// <summary>The next dialog is closed with this result.</summary>
+        /// <summary>The next message box is closed with this result.</summary>
         public Ui Reply(DialogResult result)
         {
-            return this.Then(f => f.DialogResult = result);
+            this.answers.Enqueue(new KeyValuePair<Type, Action<Form>>(MessageBoxForm, f => f.DialogResult = result));
+            return this;
         }
 
         public T Field<T>(string name)
@@ -120,18 +122,29 @@ namespace FileRenameAssistant.Tests
 
         private void AnswerDialogs(object sender, EventArgs e)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (top == null)
             {
-                if (!form.Modal || !form.Visible || !this.answered.Add(form))
-                {
-                    continue;
-                }
-                if (MessageText.DeclaringType.IsInstanceOfType(form))
-                {
-                    this.Messages.Add((string)MessageText.GetValue(form));
-                }
-                Action<Form> answer = this.answers.Count > 0 ? this.answers.Dequeue() : f => f.DialogResult = DialogResult.No;
-                answer(form);
+                return;
+            }
+            bool first = this.seen.Add(top);
+            if (first && MessageBoxForm.IsInstanceOfType(top))
+            {
+                this.Messages.Add((string)MessageText.GetValue(top));
+            }
+            Action<Form> answer = null;
+            if (this.answers.Count > 0 && this.answers.Peek().Key.IsInstanceOfType(top))
+            {
+                answer = this.answers.Dequeue().Value;
+            }
+            else if (this.answers.Count == 0 && first)
+            {
+                answer = f => f.DialogResult = DialogResult.No;
+            }
+            if (answer != null)
+            {
+                // run from the dialog's own loop, so that a dialog the answer opens is answered too
+                top.BeginInvoke(answer, top);
             }
         }
 
