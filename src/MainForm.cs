@@ -1559,8 +1559,8 @@ namespace FileRenameAssistant
         /// </summary>
         private void ReadRuleTemplateListAndDisplay()
         {
-            this.dtRuleTemplate = MyRuleTemplate.GetTemplateList("Name");
-            this.listBoxRuleTemplate.DisplayMember = "Name";
+            this.dtRuleTemplate = MyRuleTemplate.GetTemplateList("DESC");
+            this.listBoxRuleTemplate.DisplayMember = "TemplateName";
             this.listBoxRuleTemplate.DataSource = this.dtRuleTemplate;
         }
         //import valid rule template
@@ -1578,7 +1578,7 @@ namespace FileRenameAssistant
                 }
             }
             this.myRuleBindingSource.Clear();
-            List<MyRule> MyRuleList = MyRuleTemplate.GetRuleList(this.dtRuleTemplate.Rows[this.listBoxRuleTemplate.SelectedIndex]["ID"].ToString());
+            List<MyRule> MyRuleList = MyRuleTemplate.GetRuleList(this.dtRuleTemplate.Rows[this.listBoxRuleTemplate.SelectedIndex]["TemplateName"].ToString());
             if (null != MyRuleList)
             {
                 for (int i = 0; i < MyRuleList.Count; i++)
@@ -1590,8 +1590,8 @@ namespace FileRenameAssistant
                     }
                     this.myRuleBindingSource.Add(MyRuleList[i]);
                 }
-                this.SetRuleTemplateInfo(this.dtRuleTemplate.Rows[this.listBoxRuleTemplate.SelectedIndex]["Name"].ToString()
-                    , Convert.ToString(this.dtRuleTemplate.Rows[this.listBoxRuleTemplate.SelectedIndex]["Remark"]));
+                this.SetRuleTemplateInfo(this.dtRuleTemplate.Rows[this.listBoxRuleTemplate.SelectedIndex]["TemplateName"].ToString()
+                    , Convert.ToString(this.dtRuleTemplate.Rows[this.listBoxRuleTemplate.SelectedIndex]["TemplateRemark"]));
             }
         }
 
@@ -1611,7 +1611,7 @@ namespace FileRenameAssistant
             {
                 return;
             }
-            MyRuleTemplate.RemoveTemplate(this.dtRuleTemplate.Rows[this.listBoxRuleTemplate.SelectedIndex]["ID"].ToString());
+            MyRuleTemplate.RemoveTemplate(this.dtRuleTemplate.Rows[this.listBoxRuleTemplate.SelectedIndex]["TemplateName"].ToString());
             this.ReadRuleTemplateListAndDisplay();
         }
 
@@ -1646,8 +1646,8 @@ namespace FileRenameAssistant
                     DataRow row = this.dtRuleTemplate.Rows[i];
                     string tipText = Common.GetString("ToolTip_RuleTemplate");
                     tipText = string.Format(tipText,
-                        Convert.ToString(row["Name"]),
-                        Convert.ToString(row["Remark"]),
+                        Convert.ToString(row["TemplateName"]),
+                        Convert.ToString(row["TemplateRemark"]),
                         Convert.ToString(row["UseCount"]),
                         Convert.ToString(row["LastAccessDate"]));
                     this.toolTip.Show(tipText, this.listBoxRuleTemplate, e.X + 10, e.Y + 10, 2000);
