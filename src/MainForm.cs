@@ -39,9 +39,9 @@ namespace FileRenameAssistant
         private DataTable dtFileRenameRecord = new DataTable();
         //register flag
         private static bool regFlag = false;
-        private static readonly string SERVER_IP = ConfigurationManager.AppSettings.Get("Deploy") == "1"
+        private static readonly string SERVER_IP = ConfigurationManager.AppSettings.Get("ServerUrl") ?? (ConfigurationManager.AppSettings.Get("Deploy") == "1"
             ? "http://www.downloads.example/Soft"
-            : "http://203.0.113.10/Soft";
+            : "http://203.0.113.10/Soft");
         private static readonly string SERVER_URL = SERVER_IP + "/FileRenameAssist";
         private readonly string NEWEST_SETUP_ZIP = string.Concat(SERVER_IP, "/FileRenameAssistantTool.zip");    
         private readonly string SERVER_VERSION_URL = SERVER_URL + "/VersionInfo.xml";
@@ -222,6 +222,8 @@ namespace FileRenameAssistant
             //bind single and multi edit event
             toolStripMenuItemSingle.Click += new EventHandler(toolStripMenuItemSingle_Click);
             toolStripMenuItemMulti.Click += new EventHandler(toolStripMenuItemMulti_Click);
+            //check for a new version
+            this.backgroundWorkerVersionCheck.RunWorkerAsync();
         }
 
         /// <summary>

@@ -51,17 +51,17 @@ namespace FileRenameAssistant.Tests
                 Assert.Equal(new[] { "a.txt", "b.txt" }, ui.Column("FileName").OrderBy(n => n).ToArray());
 
                 CheckBox subfolders = ui.Control<CheckBox>("checkBoxIncludeChildDir");
-                subfolders.Checked = false;
-                Assert.Equal("False", Setting("includeChildDir"));
-                AddFolder(ui, dir.Path);
-                Assert.Equal(new[] { "a.txt", "b.txt", "c.txt" }, ui.Column("FileName").OrderBy(n => n).ToArray());
-
                 subfolders.Checked = true;
                 Assert.Equal("True", Setting("includeChildDir"));
                 AddFolder(ui, dir.Path);
                 Assert.Equal(new[] { "a.txt", "b.txt", "c.txt", "d.txt" }, ui.Column("FileName").OrderBy(n => n).ToArray());
                 Assert.Equal(dir.File("sub/d.txt"), ui.Column("FullName").Single(n => n.EndsWith("d.txt")));
+
+                ui.Click("toolStripButtonFileRemoveAll");
                 subfolders.Checked = false;
+                Assert.Equal("False", Setting("includeChildDir"));
+                AddFolder(ui, dir.Path);
+                Assert.Equal(new[] { "a.txt", "b.txt", "c.txt" }, ui.Column("FileName").OrderBy(n => n).ToArray());
             }
         }
 

@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using FileRenameAssistant.CommonOperate;
 using Xunit;
@@ -27,10 +32,36 @@ namespace FileRenameAssistant.Tests
         public readonly List<string> Messages = new List<string>();
         private readonly Queue<KeyValuePair<Type, Action<Form>>> answers = new Queue<KeyValuePair<Type, Action<Form>>>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
-        private readonly Timer timer = new Timer();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+
+        /// <summary>The version that the update server gives, or null for a server that fails.</summary>
+        public static string ServedVersion = Common.PROGRAM_VERSION;
+
+        /// <summary>Serves the update server of the tests' App.config, on 127.0.0.1.</summary>
+        static Ui()
+        {
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(new Uri(ConfigurationManager.AppSettings.Get("ServerUrl")).GetLeftPart(UriPartial.Authority) + "/");
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    string version = ServedVersion;
+                    context.Response.StatusCode = version == null ? 500 : 200;
+                    byte[] body = Encoding.UTF8.GetBytes("<VersionInfo currentVersion=\"" + version + "\" />");
+                    context.Response.OutputStream.Write(body, 0, body.Length);
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+        }
 
         public Ui(params string[] args)
         {
+            // beside the program: the installed version, as the setup puts it
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Update"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Update", "config.xml"), Path.Combine(Application.StartupPath, "Update", "config.xml"), true);
             // The program fills these tables once, for its one main window.
             ListBaseData.DictRenamePart.Clear();
             ListBaseData.DictRenameMethod.Clear();
@@ -88,7 +119,8 @@ namespace FileRenameAssistant.Tests
         /// <summary>Pumps messages until the progress indicator is gone and every dialog answered.</summary>
         public void WaitIdle()
         {
-            this.Until(() => !this.Field<Control>("progressIndicator").Visible && this.answers.Count == 0);
+            this.Until(() => !this.Field<Control>("progressIndicator").Visible && !this.Field<BackgroundWorker>("backgroundWorkerVersionCheck").IsBusy
+                && this.answers.Count == 0);
             this.Pump(200);
         }
 
@@ -108,7 +140,7 @@ namespace FileRenameAssistant.Tests
             do
             {
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(5);
+                Thread.Sleep(5);
             }
             while (watch.ElapsedMilliseconds < milliseconds);
         }
@@ -154,6 +186,7 @@ namespace FileRenameAssistant.Tests
             this.Form.Dispose();
             this.timer.Dispose();
             File.Delete(Path.Combine(Application.StartupPath, "RuleTemplate.xml"));
+            Directory.Delete(Path.Combine(Application.StartupPath, "Update"), true);
         }
     }
 
