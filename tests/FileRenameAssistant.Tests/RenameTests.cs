@@ -1,6 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FileRenameAssistant.BaseData;
 using FileRenameAssistant.CommonOperate;
@@ -170,6 +172,22 @@ namespace FileRenameAssistant.Tests
                 Assert.Equal(names.Select(n => "x." + Path.GetFileNameWithoutExtension(n)).ToArray(), Previewed(ui));
                 AddRule(ui, "filePart", "RenameString", null);
                 Assert.Equal(names.Select(n => "." + Path.GetFileNameWithoutExtension(n)).ToArray(), Previewed(ui));
+            }
+        }
+
+        [Fact]
+        public void PreviewStopsWhenItsProgressIndicatorIsClickedAndConfirmed()
+        {
+            using (TempDir dir = new TempDir(Enumerable.Range(0, 1000).Select(i => "f" + i).ToArray()))
+            using (Ui ui = new Ui(dir.Path))
+            {
+                AddRule(ui, "filePart", "RenameNumber", "RenameString", "textBoxString", "x");
+                ui.Field<Button>("buttonPreview").PerformClick();
+                ui.Reply(DialogResult.Yes);
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Field<Control>("progressIndicator"), new object[] { EventArgs.Empty });
+                ui.WaitIdle();
+                Assert.Equal(new[] { Common.GetString("ConfirmCancelLoad") }, ui.Messages);
+                Assert.Contains("", ui.Column("FileRename"));
             }
         }
 
