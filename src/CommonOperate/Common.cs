@@ -101,7 +101,7 @@ namespace FileRenameAssistant.CommonOperate
         public static string GetListDataValueByKey(Dictionary<string, string> dict, string key)
         {
             string value;
-            if (key != null && dict.TryGetValue(key, out value))
+            if (dict.TryGetValue(key, out value))
             {
                 return value;
             }
