@@ -62,9 +62,7 @@ namespace FileRenameAssistant.BaseData
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // The getter assigns 0 before returning, so it reads 0 and clears the field;
-                // AddTemplate uses the field directly.
-                return useCount = 0;
+                return useCount;
             }
             //设置使用频率
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -261,9 +259,8 @@ namespace FileRenameAssistant.BaseData
             xTemplateElement.Attributes.Append(xTemplateAttribute);
 
             xTemplateAttribute = xDoc.CreateAttribute("LastAccessDate");
-            // This writes the date in the current culture's format, while
-            // UpdateUseCountAndAccessDate writes "yyyy-MM-dd HH:mm:ss".
-            xTemplateAttribute.InnerText = this.lastAccessDate.ToString();
+            // The same format as UpdateUseCountAndAccessDate, so that the dates sort as text.
+            xTemplateAttribute.InnerText = this.lastAccessDate.ToString("yyyy-MM-dd HH:mm:ss");
             xTemplateElement.Attributes.Append(xTemplateAttribute);
 
             XmlElement xRuleListElement = xDoc.CreateElement("RuleList");
@@ -318,9 +315,8 @@ namespace FileRenameAssistant.BaseData
             if (xNodes != null && xNodes.Count > 0)
             {
                 dt = new DataTable("TemplateList");
-                // The columns are untyped strings, so the sort is by text: "10" comes before "9"
-                // in ascending order.
-                dt.Columns.Add("UseCount");
+                // UseCount sorts as a number; the other columns are strings.
+                dt.Columns.Add("UseCount", typeof(int));
                 dt.Columns.Add("TemplateName");
                 dt.Columns.Add("TemplateRemark");
                 dt.Columns.Add("LastAccessDate");

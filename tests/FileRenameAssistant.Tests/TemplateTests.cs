@@ -79,7 +79,7 @@ namespace FileRenameAssistant.Tests
         [Fact]
         public void TheListShowsTheMostUsedFirstAndATipForEachTemplate()
         {
-            WriteTemplates(new object[] { "Once", 1, new string[0] }, new object[] { "Often", 5, new string[0] }, new object[] { "Twice", 2, new string[0] });
+            WriteTemplates(new object[] { "Once", 1, new string[0] }, new object[] { "Often", 10, new string[0] }, new object[] { "Twice", 2, new string[0] });
             using (Ui ui = new Ui())
             {
                 Assert.Equal(new[] { "Often", "Twice", "Once" }, Listed(ui));
