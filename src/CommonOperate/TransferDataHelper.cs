@@ -38,10 +38,8 @@ namespace FileRenameAssistant.CommonOperate
 
         public static DataTransfer GetData(int pickDataKey)
         {
-            MessageBox.Show(ECo8dAxFuP8Y8VDWW5.c.Ygi2Fh0hm(26544));
             lock (objLock)
             {
-                MessageBox.Show(datas.Count.ToString());
                 // Each key can be read once: a second call with the same key throws
                 // KeyNotFoundException.
                 DataTransfer transfer = datas[pickDataKey];
