@@ -166,6 +166,8 @@ namespace FileRenameAssistant.Mp3
 
                 id3 = voet;
             }
+            // The same text encoding that the ID3V1X and ID3V2X constructors set.
+            id3.encode = "GB2312";
 
             return id3;
         }
@@ -226,10 +228,16 @@ namespace FileRenameAssistant.Mp3
             FileStream MP3File = null;
 
             MP3File = new FileStream(filePath, FileMode.Open);
-            MP3File.Seek(position, seekStart);
+            try
+            {
+                MP3File.Seek(position, seekStart);
 
-            theTag = Convert.ToByte(MP3File.ReadByte());
-            MP3File.Close();
+                theTag = Convert.ToByte(MP3File.ReadByte());
+            }
+            finally
+            {
+                MP3File.Close();
+            }
 
             return theTag;
         }

@@ -198,10 +198,10 @@ namespace FileRenameAssistant.Mp3
             if (order == string.Empty && id3v2x.HasTag)
             {
                 order = id3v2x.GetOrder();
-                if (order == string.Empty)
-                {
-                    order = "0";
-                }
+            }
+            if (order == string.Empty)
+            {
+                order = "0";
             }
 
             SetTag(title, artist, album, year, order);

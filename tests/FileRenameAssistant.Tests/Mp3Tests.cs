@@ -22,6 +22,7 @@ namespace FileRenameAssistant.Tests
                 Mp3Files.Write(dir.File("one.mp3"), null, Mp3Files.Tag1("t1", "a1", "b1", "1991", "c1", 1));
                 Mp3Files.Write(dir.File("two.mp3"), Mp3Files.Tag23("t2", "a2", "b2", "1992", "c2", "2"), null);
                 Mp3Files.Write(dir.File("both.mp3"), Mp3Files.Tag23("t3", "a3", "b3", "1993", "c3", "3"), Mp3Files.Tag1("t1", "a1", "b1", "1991", "", 1));
+                Assert.Equal(new[] { "t1", "b2" }, new[] { ID3Base.GetInstance(dir.File("one.mp3")).GetTitle(), ID3Base.GetInstance(dir.File("two.mp3")).GetAlbum() });
                 using (Ui ui = new Ui(dir.Path))
                 {
                     string[] names = ui.Column("FileName");
@@ -104,8 +105,11 @@ namespace FileRenameAssistant.Tests
                         ((Button)f.Controls["buttonConfirm"]).PerformClick();
                     });
                     ui.Click("toolStripMenuItemMulti");
+                    // a file with no tag at all gets one, with no title and track 0
+                    Mp3Files.Write(dir.File("none.mp3"), null, null);
+                    new ID3V1X(dir.File("none.mp3")).SetTag("Band", "Live", "2001");
 
-                    foreach (string[] file in new[] { new[] { "one.mp3", "t1", "001" }, new[] { "two.mp3", "t2", "002" } })
+                    foreach (string[] file in new[] { new[] { "one.mp3", "t1", "001" }, new[] { "two.mp3", "t2", "002" }, new[] { "none.mp3", "", "000" } })
                     {
                         ID3V1X tag = new ID3V1X(dir.File(file[0]));
                         Assert.Equal(new[] { file[1], "Band", "Live", "2001", file[2] }, new[] { tag.GetTitle(), tag.GetArtist(), tag.GetAlbum(), tag.GetYear(), tag.GetOrder() });
