@@ -61,7 +61,7 @@ namespace FileRenameAssistant
                 {
                     // Assembly.Location may use "/" separators, so they are turned into "\" before
                     // comparing with the module path.
-                    if (System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("/", @"\") == current.MainModule.FileName)
+                    if (System.Reflection.Assembly.GetExecutingAssembly().Location.Replace("/", @"\") == process.MainModule.FileName)
                     {
                         return process;
                     }
