@@ -860,6 +860,7 @@ namespace FileRenameAssistant
         private void backgroundWorkerRenamePreview_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             this.RenamePreview();
+            e.Cancel = this.backgroundWorkerRenamePreview.CancellationPending;
         }
 
         private void backgroundWorkerRenamePreview_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -906,6 +907,18 @@ namespace FileRenameAssistant
 
         private void RenamePreview_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            //a cancelled or failed preview leaves no new names to rename by
+            if (e.Cancelled || e.Error != null)
+            {
+                this.backgroundWorkerRenamePreview.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorkerRenamePreview_RunWorkerCompleted);
+                this.backgroundWorkerRenamePreview.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.RenamePreview_RunWorkerCompleted);
+                this.ResumeFileListArea();
+                if (e.Error != null)
+                {
+                    Notify.Error(e.Error.Message);
+                }
+                return;
+            }
             int total = this.dvFileList.Count;
             int success = 0;
             int error = 0;
@@ -925,6 +938,11 @@ namespace FileRenameAssistant
                     string oldFileName = this.dvFileList[i]["FullName"].ToString();
                     FileInfo fi = new FileInfo(oldFileName);
                     string newFileName = Path.Combine(fi.DirectoryName,this.dvFileList[i]["FileRename"].ToString());
+                    //the new name stays in the file's own folder
+                    if (Path.GetFileName(this.dvFileList[i]["FileRename"].ToString()) != this.dvFileList[i]["FileRename"].ToString())
+                    {
+                        throw new Exception(string.Format(Common.GetString("Message_NoFileChars"), this.dvFileList[i]["FileRename"], NO_FILE_CHARS));
+                    }
                     fi.MoveTo(newFileName);
                     this.dtFileRenameRecord.Rows.Add(new object[] { oldFileName, newFileName });
 
@@ -1223,9 +1241,9 @@ namespace FileRenameAssistant
                 int index = this.dataGridViewFileList.SelectedRows[0].Index;
                 if (index > 0)
                 {
-                    object[] oValue = dtFileList.Rows[index].ItemArray;
-                    dtFileList.Rows[index].ItemArray = dtFileList.Rows[index - 1].ItemArray;
-                    dtFileList.Rows[index - 1].ItemArray = oValue;
+                    object[] oValue = dvFileList[index].Row.ItemArray;
+                    dvFileList[index].Row.ItemArray = dvFileList[index - 1].Row.ItemArray;
+                    dvFileList[index - 1].Row.ItemArray = oValue;
                     this.dataGridViewFileList.Rows[index - 1].Selected = true;
                     this.dataGridViewFileList.Rows[index].Selected = false;
                 }
@@ -1249,9 +1267,9 @@ namespace FileRenameAssistant
                 int index = this.dataGridViewFileList.SelectedRows[0].Index;
                 if (index < this.dataGridViewFileList.Rows.Count - 1)
                 {
-                    object[] oValue = dtFileList.Rows[index].ItemArray;
-                    dtFileList.Rows[index].ItemArray = dtFileList.Rows[index + 1].ItemArray;
-                    dtFileList.Rows[index + 1].ItemArray = oValue;
+                    object[] oValue = dvFileList[index].Row.ItemArray;
+                    dvFileList[index].Row.ItemArray = dvFileList[index + 1].Row.ItemArray;
+                    dvFileList[index + 1].Row.ItemArray = oValue;
                     this.dataGridViewFileList.Rows[index + 1].Selected = true;
                     this.dataGridViewFileList.Rows[index].Selected = false;
                 }
@@ -1721,8 +1739,8 @@ namespace FileRenameAssistant
                 else
                 {
                     rkey6 = Registry.ClassesRoot.OpenSubKey("Folder\\shell", true);
-                    rkey6.DeleteSubKeyTree("FileRenameAssistantRecursing");
-                    rkey6.DeleteSubKeyTree("FileRenameAssistant");
+                    rkey6.DeleteSubKeyTree("FileRenameAssistantRecursing", false);
+                    rkey6.DeleteSubKeyTree("FileRenameAssistant", false);
                     rkey6.Close();
                 }
             }

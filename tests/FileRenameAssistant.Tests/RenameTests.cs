@@ -188,6 +188,14 @@ namespace FileRenameAssistant.Tests
                 ui.WaitIdle();
                 Assert.Equal(new[] { Common.GetString("ConfirmCancelLoad") }, ui.Messages);
                 Assert.Contains("", ui.Column("FileRename"));
+
+                // a rename stopped in its preview renames nothing
+                ui.Field<Button>("buttonStartRename").PerformClick();
+                ui.Reply(DialogResult.Yes);
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui.Field<Control>("progressIndicator"), new object[] { EventArgs.Empty });
+                ui.WaitIdle();
+                Assert.Equal(new[] { Common.GetString("ConfirmCancelLoad"), Common.GetString("ConfirmCancelLoad") }, ui.Messages);
+                Assert.DoesNotContain(dir.Names(), n => n.EndsWith("x"));
             }
         }
 
@@ -253,12 +261,21 @@ namespace FileRenameAssistant.Tests
             using (TempDir dir = new TempDir("Song.mp3", "song.txt", "note.txt"))
             using (Ui ui = new Ui(dir.Path))
             {
+                string[] names = ui.Column("FileName");
                 ui.Control<TextBox>("textBoxFilter").Text = "song";
                 Assert.Equal(new[] { "Song.mp3", "song.txt" }, ui.Column("FileName").OrderBy(n => n, System.StringComparer.Ordinal).ToArray());
                 ui.Control<CheckBox>("checkBoxCase").Checked = true;
                 Assert.Equal(new[] { "song.txt" }, ui.Column("FileName"));
                 ui.Control<CheckBox>("checkBoxInclude").Checked = true;
                 Assert.Equal(new[] { "Song.mp3", "note.txt" }, ui.Column("FileName").OrderBy(n => n, System.StringComparer.Ordinal).ToArray());
+
+                // with the first file hidden, up moves the file shown
+                ui.Control<TextBox>("textBoxFilter").Text = names[0];
+                DataGridView grid = ui.Control<DataGridView>("dataGridViewFileList");
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                ui.Click("toolStripButtonFileOrderUp");
+                Assert.Equal(new[] { names[2], names[1] }, ui.Column("FileName"));
             }
         }
 
