@@ -580,7 +580,7 @@ namespace FileRenameAssistant
             string strMessage = string.Empty;
             if (errorRows == 0)
             {
-                strMessage = string.Format(Common.GetString("Message_UndoMessageAllSuccess"), rows);
+                strMessage = string.Format(Common.GetString("Message_UndoMessageAllSuccess"), successRows);
             }
             else
             {
@@ -1317,6 +1317,8 @@ namespace FileRenameAssistant
                 //remove selected row
                 row.Delete();
             }
+            //deleted rows leave the table, so that its row indexes are the rows listed
+            this.dtFileList.AcceptChanges();
             //refresh data view: Mono's grid keeps the rows of deleted items until it is bound again
             this.dataGridViewFileList.DataSource = null;
             this.dataGridViewFileList.DataSource = this.dvFileList;

@@ -221,6 +221,17 @@ namespace FileRenameAssistant.Tests
                 Assert.Equal(new[] { "a.txt", "b.txt", "c.txt", "x_b.txt" }, dir.Names());
                 Assert.Equal(new[] { "a.txt", "b.txt", "c.txt" }, ui.Column("FileName").OrderBy(n => n).ToArray());
                 Assert.Equal(string.Format(Common.GetString("Message_UndoMessageAllSuccess"), 2), ui.Messages.Last());
+
+                // a file taken off the list before undo keeps its new name and is not counted
+                ui.Click("buttonStartRename");
+                string removed = ui.Column("FileName")[0];
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                ui.Click("toolStripButtonFileRemoveSelect");
+                ui.Click("buttonUndoRename");
+                string[] restored = new[] { "a.txt", "c.txt" }.Where(n => "x_" + n != removed).ToArray();
+                Assert.Equal(restored.Concat(new[] { "b.txt", "x_b.txt", removed }).Distinct().OrderBy(n => n, StringComparer.Ordinal).ToArray(), dir.Names());
+                Assert.Equal(string.Format(Common.GetString("Message_UndoMessageAllSuccess"), restored.Length), ui.Messages.Last());
             }
         }
 
