@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using System.Runtime.CompilerServices;
 
 namespace FileRenameAssistant
 {
@@ -24,7 +23,6 @@ namespace FileRenameAssistant
         /// 入口程序 - 取得脚本启动参数实现文件夹右打开.
         /// </summary>
         [STAThread]
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void Main(string[] args)
         {
             string result = string.Empty;
@@ -48,7 +46,6 @@ namespace FileRenameAssistant
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Process RunningInstance()
         {
             Process current = Process.GetCurrentProcess();
@@ -70,7 +67,6 @@ namespace FileRenameAssistant
             return null;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void HandleRunningInstance(Process instance)
         {
             // WS_SHOWNORMAL (1) restores a minimised window before it is brought to the

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Resources;
-using System.Runtime.CompilerServices;
 using System.Configuration;
 using FileRenameAssistant.CommonOperate;
 
@@ -48,7 +47,6 @@ namespace FileRenameAssistant.BaseData
 
         #region 构造/撤消对象
         //构造函数
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MyRule(string renamePart, string renameMethod, string renameType, string renameOption)
         {
             this.renamePart = renamePart;
@@ -69,7 +67,6 @@ namespace FileRenameAssistant.BaseData
         /// <summary>
         /// 根据重命名方式获取重命名类型的显示名.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GenerateTypeName(string renameMethod)
         {
             string typeName = string.Empty;
@@ -87,7 +84,6 @@ namespace FileRenameAssistant.BaseData
         /// <summary>
         /// 根据重命名方式获取重命名选项的显示名.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private string GenerateOptionName(string renameMethod, string renameType, string renameOption)
         {
             StringBuilder strOptionName = new StringBuilder();
@@ -149,12 +145,10 @@ namespace FileRenameAssistant.BaseData
         #region 公有属性
         public string RenamePart
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return renamePart;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 renamePart = value;
@@ -162,12 +156,10 @@ namespace FileRenameAssistant.BaseData
         }
         public string RenameMethod
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return renameMethod;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 renameMethod = value;
@@ -175,12 +167,10 @@ namespace FileRenameAssistant.BaseData
         }
         public string RenameType
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return renameType;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 renameType = value;
@@ -188,12 +178,10 @@ namespace FileRenameAssistant.BaseData
         }
         public string RenameOption
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return renameOption;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 renameOption = value;
@@ -201,12 +189,10 @@ namespace FileRenameAssistant.BaseData
         }
         public string RenamePartName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return renamePartName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 renamePartName = value;
@@ -214,12 +200,10 @@ namespace FileRenameAssistant.BaseData
         }
         public string RenameMethodName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return renameMethodName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 renameMethodName = value;
@@ -227,12 +211,10 @@ namespace FileRenameAssistant.BaseData
         }
         public string RenameTypeName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return renameTypeName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 renameTypeName = value;
@@ -240,12 +222,10 @@ namespace FileRenameAssistant.BaseData
         }
         public string RenameOptionName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return renameOptionName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 renameOptionName = value;
@@ -255,7 +235,6 @@ namespace FileRenameAssistant.BaseData
 
         #region 公有方法
         //输出为字符串形式
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public override string ToString()
         {
             StringBuilder strRule = new StringBuilder();

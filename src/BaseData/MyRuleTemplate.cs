@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using System.Xml.XPath;
 
@@ -59,13 +58,11 @@ namespace FileRenameAssistant.BaseData
         public int UseCount
         {
             //获取使用频率
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return useCount;
             }
             //设置使用频率
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 useCount = value;
@@ -74,12 +71,10 @@ namespace FileRenameAssistant.BaseData
 
         public string TemplateName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return templateName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 templateName = value;
@@ -88,12 +83,10 @@ namespace FileRenameAssistant.BaseData
 
         public string TemplateRemark
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return templateRemark;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 templateRemark = value;
@@ -102,12 +95,10 @@ namespace FileRenameAssistant.BaseData
 
         public DateTime LastAccessDate
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return lastAccessDate;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 lastAccessDate = value;
@@ -117,7 +108,6 @@ namespace FileRenameAssistant.BaseData
 
         #region 构造/撤消对象
         //构造函数
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public MyRuleTemplate()
         {
             // Each new template makes sure the XML file and its RuleTemplate root element exist
@@ -128,7 +118,6 @@ namespace FileRenameAssistant.BaseData
         /// <summary>
         /// 自动生成规则文件(如果文件存在则不生成，否则生成模板规则文件)
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void GenerateRuleTemplateFile()
         {
             // Writes a document that contains only an empty RuleTemplate root; an existing file is
@@ -175,7 +164,6 @@ namespace FileRenameAssistant.BaseData
         /// 添加规则到模板当中
         /// </summary>
         /// <param name="myRule">模板规则</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Add(MyRule myRule)
         {
             rules.Add(myRule);
@@ -185,7 +173,6 @@ namespace FileRenameAssistant.BaseData
         /// 删除模板规则
         /// </summary>
         /// <param name="myRule">模板规则</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Remove(MyRule myRule)
         {
             rules.Remove(myRule);
@@ -196,7 +183,6 @@ namespace FileRenameAssistant.BaseData
         /// </summary>
         /// <param name="templateName">模板名称</param>
         /// <returns>存在返回True，不存在返回False</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool CheckExist(string templateName)
         {
             XmlDocument xDoc = new XmlDocument();
@@ -218,7 +204,6 @@ namespace FileRenameAssistant.BaseData
         /// 删除重命名规则模板
         /// </summary>
         /// <param name="templateName">模板名称</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RemoveTemplate(string templateName)
         {
             XmlDocument xDoc = new XmlDocument();
@@ -234,7 +219,6 @@ namespace FileRenameAssistant.BaseData
         /// <summary>
         /// 添加模板到文件
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddTemplate()
         {
             // AddTemplate always appends a new element; callers use CheckExist to avoid saving a
@@ -302,7 +286,6 @@ namespace FileRenameAssistant.BaseData
         /// </summary>
         /// <param name="order">排序方式</param>
         /// <returns>DataTable</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DataTable GetTemplateList(string order)
         {
 
@@ -344,7 +327,6 @@ namespace FileRenameAssistant.BaseData
         /// 获取规则列表
         /// </summary>
         /// <returns>List</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<MyRule> GetRuleList(string templateName)
         {
             List<MyRule> rules = new List<MyRule>();
@@ -372,7 +354,6 @@ namespace FileRenameAssistant.BaseData
         }
 
         //使用频率递增
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void UpdateUseCountAndAccessDate(string templateName)
         {
             XmlDocument xDoc = new XmlDocument();

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Text;
 using System.Resources;
-using System.Runtime.CompilerServices;
 using System.Configuration;
 
 namespace FileRenameAssistant.CommonOperate
@@ -32,7 +31,6 @@ namespace FileRenameAssistant.CommonOperate
         /// <summary>
         /// 重命名规则变量初使化
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void InitData()
         {
             //重命名对象
