@@ -690,19 +690,19 @@ namespace FileRenameAssistant
                                 return;
                             }
                             string result = string.Empty;
-                            ID3V1X idv11X = new ID3V1X(this.dvFileList[i]["FullName"].ToString());
+                            ID3V1X id3v1x = new ID3V1X(this.dvFileList[i]["FullName"].ToString());
                             //mp3 type1 rule process
-                            if (idv11X.HasTag)
+                            if (id3v1x.HasTag)
                             {
-                                result = idv11X.GetType().GetMethod("Get" + rType).Invoke(idv11X, null).ToString();
+                                result = id3v1x.GetType().GetMethod("Get" + rType).Invoke(id3v1x, null).ToString();
                             }
                             //mp3 type2 rule process
                             if (result == string.Empty)
                             {
-                                ID3V2X idv22X = new ID3V2X(this.dvFileList[i]["FullName"].ToString());
-                                if (idv22X.HasTag)
+                                ID3V2X id3v2x = new ID3V2X(this.dvFileList[i]["FullName"].ToString());
+                                if (id3v2x.HasTag)
                                 {
-                                    result = idv22X.GetType().GetMethod("Get" + rType).Invoke(idv22X, null).ToString();
+                                    result = id3v2x.GetType().GetMethod("Get" + rType).Invoke(id3v2x, null).ToString();
                                 }
                             }
                             this.dvFileList[i].Row["FileRename"] = this.GenerateFileRename(myRule, i, f, result);

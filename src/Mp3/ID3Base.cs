@@ -126,8 +126,8 @@ namespace FileRenameAssistant.Mp3
                 {
                     hasTag = true;
                     // Byte 3 of the version 2 header is the major version; 3 gives "2.3".
-                    int bitVersion = Convert.ToInt32(ReadByte(filePath, 3, SeekOrigin.Begin));
-                    version = "2." + bitVersion;
+                    int majorVersion = ReadByte(filePath, 3, SeekOrigin.Begin);
+                    version = "2." + majorVersion;
                 }
                 else
                 {
@@ -139,32 +139,31 @@ namespace FileRenameAssistant.Mp3
             ID3Base id3 = null;
             if (version == "1.0")
             {
-                ID3V1X voer = new ID3V1X();
-                voer.filePath = filePath;
-                voer.hasTag = hasTag;
-                voer.version = version;
-                id3 = voer;
+                ID3V1X id3v1x = new ID3V1X();
+                id3v1x.filePath = filePath;
+                id3v1x.hasTag = hasTag;
+                id3v1x.version = version;
+                id3 = id3v1x;
             }
             else
             {
-                ID3V2X voet = new ID3V2X();
-                voet.filePath = filePath;
-                voet.hasTag = hasTag;
-                voet.version = version;
+                ID3V2X id3v2x = new ID3V2X();
+                id3v2x.filePath = filePath;
+                id3v2x.hasTag = hasTag;
+                id3v2x.version = version;
                 // The size is stored in four bytes of 7 bits each, hence the factors 2^21, 2^14,
                 // 2^7 and 1. Bytes 00 00 02 01 give 2*128+1 = 257.
-                int fileLength = 0;
-                fileLength = ID3Base.ReadByte(filePath, 6, SeekOrigin.Begin) * 1024 * 1024 * 2; //*2097152
-                fileLength += ID3Base.ReadByte(filePath, 7, SeekOrigin.Begin) * 1024 * 16; //*16384
-                fileLength += ID3Base.ReadByte(filePath, 8, SeekOrigin.Begin) * 128;
-                fileLength += ID3Base.ReadByte(filePath, 9, SeekOrigin.Begin);
-                voet.TagLength = fileLength;
+                int tagLength = ID3Base.ReadByte(filePath, 6, SeekOrigin.Begin) * 1024 * 1024 * 2; //*2097152
+                tagLength += ID3Base.ReadByte(filePath, 7, SeekOrigin.Begin) * 1024 * 16; //*16384
+                tagLength += ID3Base.ReadByte(filePath, 8, SeekOrigin.Begin) * 128;
+                tagLength += ID3Base.ReadByte(filePath, 9, SeekOrigin.Begin);
+                id3v2x.TagLength = tagLength;
 
                 // Byte 5 holds the header flags; bit 0x40 marks an extended header.
                 byte extended = ID3Base.ReadByte(filePath, 5, SeekOrigin.Begin);
-                voet.HasExtendHeader = Convert.ToBoolean((extended & 0x40) == 0x40); //True if 0x40
+                id3v2x.HasExtendHeader = (extended & 0x40) == 0x40; //True if 0x40
 
-                id3 = voet;
+                id3 = id3v2x;
             }
             // The same text encoding that the ID3V1X and ID3V2X constructors set.
             id3.encode = "GB2312";
@@ -207,7 +206,7 @@ namespace FileRenameAssistant.Mp3
                 }
             }
 
-            return MP3TAG; ;
+            return MP3TAG;
         }
 
 

@@ -90,7 +90,7 @@ namespace FileRenameAssistant.Mp3
                 string temp = Convert.ToString(ReadByte(-3, SeekOrigin.End));
                 if (temp == "0")
                 {
-                    temp = Convert.ToUInt32(ReadByte(-2, SeekOrigin.End)).ToString().PadLeft(3, '0');
+                    temp = ReadByte(-2, SeekOrigin.End).ToString().PadLeft(3, '0');
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace FileRenameAssistant.Mp3
 
             // The cast keeps only the low 8 bits, so 300 becomes 44.
             buffer[126] = (byte)Convert.ToUInt32(order);
-            buffer[127] = Convert.ToByte("255");//使用auduion中的4294967295不行
+            buffer[127] = 255;//使用auduion中的4294967295不行
 
             FileStream MP3File = new FileStream(this.FilePath, FileMode.Open);
 
