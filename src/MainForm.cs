@@ -635,7 +635,7 @@ namespace FileRenameAssistant
             for (int f = 0; f < ruleIndex; f++)
             {
                 MyRule myRule = (MyRule)this.myRuleBindingSource[f];
-                string[] methodRulArr = myRule.RenameOption.Split('|');
+                string[] methodRulArr = myRule.RenameOption.Split(Convert.ToChar(MyRule.SPLIT_OPTION_CHAR));
                 if ("RenameFile" == myRule.RenameMethod || "RenameNumber" == myRule.RenameMethod)
                 {
                     if ("RenameNumber" == myRule.RenameType)
@@ -1495,8 +1495,7 @@ namespace FileRenameAssistant
             this.comboBoxRenamePart.SelectedValue = myRule.RenamePart;
             this.comboBoxRenameMethod.SelectedValue = myRule.RenameMethod;
             this.comboBoxRenameType.SelectedValue = myRule.RenameType;
-            string temp = myRule.RenameOption;
-            string[] arr = temp.Split(Convert.ToChar(MyRule.SPLIT_OPTION_CHAR));
+            string[] arr = myRule.RenameOption.Split(Convert.ToChar(MyRule.SPLIT_OPTION_CHAR));
             switch (myRule.RenameMethod)
             {
                 case "RenameFile":
@@ -1710,8 +1709,8 @@ namespace FileRenameAssistant
             myConfiguration.AppSettings.Settings["contextMenu"].Value = this.checkBoxContextMenu.Checked.ToString();
             myConfiguration.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
-            string text1 = Common.GetString("AssertionMessage");
-            string text2 = Common.GetString("AssertionMessageAll");
+            string recursingMenuText = Common.GetString("AssertionMessage");
+            string menuText = Common.GetString("AssertionMessageAll");
             RegistryKey rkey1, rkey2;
             RegistryKey rkey3;
             RegistryKey rkey4;
@@ -1723,14 +1722,14 @@ namespace FileRenameAssistant
                 {
                     rkey1 = Registry.ClassesRoot.OpenSubKey("Folder\\shell",true);
                     rkey2 = rkey1.CreateSubKey("FileRenameAssistantRecursing");
-                    rkey2.SetValue("", text1);
+                    rkey2.SetValue("", recursingMenuText);
                     rkey3 = rkey2.CreateSubKey("command");
                     rkey3.SetValue("", "\"" + Application.ExecutablePath + "\" \"-s\" \"%1\"");
                     rkey3.Close();
                     rkey2.Close();
 
                     rkey4 = rkey1.CreateSubKey("FileRenameAssistant");
-                    rkey4.SetValue("", text2);
+                    rkey4.SetValue("", menuText);
                     rkey5 = rkey4.CreateSubKey("command");
                     rkey5.SetValue("", "\"" + Application.ExecutablePath + "\" \"%1\"");
                     rkey5.Close();
@@ -1893,8 +1892,7 @@ namespace FileRenameAssistant
                 myDocument.Load(configFile);
                 XmlNode myNode = myDocument.DocumentElement;
                 currentVersion = myNode.Attributes["version"].InnerText;
-                String sUrl = SERVER_VERSION_URL;
-                HttpWebRequest myRequest = WebRequest.Create(sUrl) as HttpWebRequest;
+                HttpWebRequest myRequest = WebRequest.Create(SERVER_VERSION_URL) as HttpWebRequest;
                 WebResponse myResponse = myRequest.GetResponse();
                 StreamReader sr = new StreamReader(myResponse.GetResponseStream());
                 XmlDocument myServerDoc = new XmlDocument();
@@ -1952,8 +1950,7 @@ namespace FileRenameAssistant
                 myDocument.Load(configFile);
                 XmlNode myNode = myDocument.DocumentElement;
                 currentVersion = myNode.Attributes["version"].InnerText;
-                String sUrl = SERVER_VERSION_URL;
-                HttpWebRequest myRequest = WebRequest.Create(sUrl) as HttpWebRequest;
+                HttpWebRequest myRequest = WebRequest.Create(SERVER_VERSION_URL) as HttpWebRequest;
                 WebResponse myResponse = myRequest.GetResponse();
                 StreamReader sr = new StreamReader(myResponse.GetResponseStream());
                 XmlDocument myServerDoc = new XmlDocument();
