@@ -78,7 +78,7 @@ namespace FileRenameAssistant.BaseData
                     typeName = Common.GetListDataValueByKey(ListBaseData.DictRenameType, renameType);
                     break;
             }
-            return typeName.ToString();
+            return typeName;
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace FileRenameAssistant.CommonOperate
             DictRenameType.Add("RenameMp3File", reasource.GetString("RenameTypeMP3"));
 
             //重命名空白子项
-            DictEmptyOption.Add("", ""); ;
+            DictEmptyOption.Add("", "");
 
             //MP3电台规则
             DictMP3.Add("Title", reasource.GetString("MP3ChanpeterTitle"));

@@ -3,7 +3,6 @@ namespace FileRenameAssistant.CommonOperate
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
-    using System.Windows.Forms;
 
     public class DataTransfer
     {
@@ -32,7 +31,7 @@ namespace FileRenameAssistant.CommonOperate
                 // Keys start at 1 and only grow.
                 dataKey++;
                 datas.Add(dataKey, value);
-                SendMessage(formHandle, 0x401, dataKey, 0);
+                SendMessage(formHandle, User_Message, dataKey, 0);
             }
         }
 
