@@ -110,65 +110,18 @@ namespace FileRenameAssistant.Mp3
         /// </summary>
         public static ID3Base GetInstance(string filePath)
         {
-            bool hasTag = false;
-            string version = string.Empty;
-
-            string head = ID3Base.ReadText(filePath, -128, SeekOrigin.End, 3, Encoding.ASCII);
-            if (head == "TAG")
+            // The constructors read the tag header and set the text encoding.
+            ID3V1X id3v1x = new ID3V1X(filePath);
+            if (id3v1x.HasTag)
             {
-                hasTag = true;
-                version = "1.0";
+                return id3v1x;
             }
-            else
+            ID3V2X id3v2x = new ID3V2X(filePath);
+            if (id3v2x.HasTag)
             {
-                head = ID3Base.ReadText(filePath, 0, SeekOrigin.Begin, 3, Encoding.ASCII);
-                if (head == "ID3")
-                {
-                    hasTag = true;
-                    // Byte 3 of the version 2 header is the major version; 3 gives "2.3".
-                    int majorVersion = ReadByte(filePath, 3, SeekOrigin.Begin);
-                    version = "2." + majorVersion;
-                }
-                else
-                {
-                    return null;
-                }
-
+                return id3v2x;
             }
-
-            ID3Base id3 = null;
-            if (version == "1.0")
-            {
-                ID3V1X id3v1x = new ID3V1X();
-                id3v1x.filePath = filePath;
-                id3v1x.hasTag = hasTag;
-                id3v1x.version = version;
-                id3 = id3v1x;
-            }
-            else
-            {
-                ID3V2X id3v2x = new ID3V2X();
-                id3v2x.filePath = filePath;
-                id3v2x.hasTag = hasTag;
-                id3v2x.version = version;
-                // The size is stored in four bytes of 7 bits each, hence the factors 2^21, 2^14,
-                // 2^7 and 1. Bytes 00 00 02 01 give 2*128+1 = 257.
-                int tagLength = ID3Base.ReadByte(filePath, 6, SeekOrigin.Begin) * 1024 * 1024 * 2; //*2097152
-                tagLength += ID3Base.ReadByte(filePath, 7, SeekOrigin.Begin) * 1024 * 16; //*16384
-                tagLength += ID3Base.ReadByte(filePath, 8, SeekOrigin.Begin) * 128;
-                tagLength += ID3Base.ReadByte(filePath, 9, SeekOrigin.Begin);
-                id3v2x.TagLength = tagLength;
-
-                // Byte 5 holds the header flags; bit 0x40 marks an extended header.
-                byte extended = ID3Base.ReadByte(filePath, 5, SeekOrigin.Begin);
-                id3v2x.HasExtendHeader = (extended & 0x40) == 0x40; //True if 0x40
-
-                id3 = id3v2x;
-            }
-            // The same text encoding that the ID3V1X and ID3V2X constructors set.
-            id3.encode = "GB2312";
-
-            return id3;
+            return null;
         }
 
 
