@@ -907,11 +907,11 @@ namespace FileRenameAssistant
 
         private void RenamePreview_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            this.backgroundWorkerRenamePreview.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorkerRenamePreview_RunWorkerCompleted);
+            this.backgroundWorkerRenamePreview.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.RenamePreview_RunWorkerCompleted);
             //a cancelled or failed preview leaves no new names to rename by
             if (e.Cancelled || e.Error != null)
             {
-                this.backgroundWorkerRenamePreview.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorkerRenamePreview_RunWorkerCompleted);
-                this.backgroundWorkerRenamePreview.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.RenamePreview_RunWorkerCompleted);
                 this.ResumeFileListArea();
                 if (e.Error != null)
                 {
@@ -974,8 +974,6 @@ namespace FileRenameAssistant
             {
                 strMessage = string.Format(Common.GetString("Message_BatchMessage"), total, success, error);
             }
-            this.backgroundWorkerRenamePreview.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorkerRenamePreview_RunWorkerCompleted);
-            this.backgroundWorkerRenamePreview.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.RenamePreview_RunWorkerCompleted);
             this.ResumeFileListArea();
             //set failed rows color
             for (int i = 0; i < this.dataGridViewFileList.Rows.Count; i++)
